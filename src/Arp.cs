@@ -12,7 +12,7 @@ namespace S2eTool
         public static extern int inet_addr(string cp);
         //发送ARP数据包函数，获取网卡的MAC地址
         [DllImport("IPHLPAPI.dll")]
-        public static extern int SendARP(int DestIP, int ScrIP, ref Int64 pMacAddr, ref Int32 PhyAddrLen);
+        public static extern int SendARP(int DestIP, int SrcIP, ref Int64 pMacAddr, ref Int32 PhyAddrLen);
     }
 
     public class Arp
